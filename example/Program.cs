@@ -32,14 +32,13 @@ public static class Program {
 	public static void Run(string line) {
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		Player player = behaviours.OfType<Player>().FirstOrDefault();
-		int value = 0;
 		if (words.Length == 2 && words[0] == "load") {
 			if (!Load(words[1])) {
 				Console.WriteLine("unknown scene: " + words[1]);
 				return;
 			}
 		}
-		else if (words.Length == 3 && words[0] == "set" && int.TryParse(words[2], out value)) {
+		else if (words.Length == 3 && words[0] == "set" && int.TryParse(words[2], out int value)) {
 			PlayerPrefs.SetInt(words[1], value);
 		}
 		else if (words.Length == 1 && words[0] == "tap") {
@@ -124,13 +123,13 @@ public static class Program {
 	// then prints what changed and loads a level asked for.
 	public static void Frame() {
 		Dictionary<GameObject, Vector3> before = objects.ToDictionary(o => o, o => o.transform.position);
-		foreach (MonoBehaviour behaviour in behaviours.ToList()) {
+		foreach (MonoBehaviour behaviour in behaviours) {
 			if (behaviour.gameObject && started.Add(behaviour)) {
 				behaviour.SendMessage("Start");
 			}
 		}
 		foreach (string message in new[] { "Update", "OnGUI" }) {
-			foreach (MonoBehaviour behaviour in behaviours.ToList()) {
+			foreach (MonoBehaviour behaviour in behaviours) {
 				if (behaviour.gameObject) {
 					behaviour.SendMessage(message);
 				}
