@@ -110,13 +110,13 @@ public class Results : MonoBehaviour {
 	/// </summary>
 	void OnGUI () {
 		if (playerScore > enemyScore) {
-			GUI.Box (new Rect (50f, (45), ((Screen.width / 2)), ((Screen.height / 8))), "You Won!", style);
+			GUI.Box (new Rect (50f, 45, Screen.width / 2, Screen.height / 8), "You Won!", style);
 		}
 		if (enemyScore > playerScore) {
-			GUI.Box (new Rect ((Screen.width/6.5f), (45), ((Screen.width / 2)), ((Screen.height / 8))), "You Lost", style);
+			GUI.Box (new Rect (Screen.width/6.5f, 45, Screen.width / 2, Screen.height / 8), "You Lost", style);
 		}
 		if (enemyScore == playerScore) {
-			GUI.Box (new Rect ((Screen.width/6.5f), (45), ((Screen.width / 2)), ((Screen.height / 8))), "Tie", style);
+			GUI.Box (new Rect (Screen.width/6.5f, 45, Screen.width / 2, Screen.height / 8), "Tie", style);
 		}
 	}
 }

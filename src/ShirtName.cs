@@ -59,6 +59,6 @@ public class ShirtName : MonoBehaviour {
 	}
 	void OnGUI () {
 		// The x position is width/4.25, e.g. 200 on an 850 px wide screen.
-		GUI.Box (new Rect ((Screen.width / 4.25f), (35), ((Screen.width / 2)), ((Screen.height / 8))), Country, style);
+		GUI.Box (new Rect (Screen.width / 4.25f, 35, Screen.width / 2, Screen.height / 8), Country, style);
 	}
 }
